@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using VELTATIA.TRS.Viewer.Entity;
-using VELTATIA.TRS.WCF.DMS.Domain;
 
 namespace VELTATIA.TRS.Viewer.UserManagement.Entity
 {
@@ -211,6 +210,6 @@ namespace VELTATIA.TRS.Viewer.UserManagement.Entity
         public string Culture { get; set; }
 
         [DataMember]
-        public List<DmsMapping> DmsMappings { get; set; }
+        public List<UserMapping> DmsMappings { get; set; }
     }
 }
