@@ -169,14 +169,15 @@ namespace VELTATIA.TRS.Viewer.UserManagement.Entity
         public bool CheckPassword(string password)
         {
             var result = false;
+            var storedPassword = Passwords.Count > 0 && UserType == UserType.LocalUser ? Passwords[0] : string.Empty;
 
-            if (Password == string.Empty)
+            if (storedPassword == string.Empty)
             {
                 _latestPassword = password;
             }
             else
             {
-                result = password == Password;
+                result = password == storedPassword;
 
                 if (result)
                 {

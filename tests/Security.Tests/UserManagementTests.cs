@@ -79,11 +79,13 @@ namespace Security.Tests
             var none = LocalUser();
             Assert.False(none.CheckPassword("given"));
             Assert.Equal("given", none.Password);
+            Assert.False(none.CheckPassword("given"));
 
             var domainUser = LocalUser("secret");
             domainUser.UserType = UserType.DomainUser;
             Assert.False(domainUser.CheckPassword("secret"));
             Assert.Equal("secret", domainUser.Password);
+            Assert.False(domainUser.CheckPassword("secret"));
         }
 
         [Fact]
