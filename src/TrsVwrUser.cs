@@ -169,15 +169,15 @@ namespace VELTATIA.TRS.Viewer.UserManagement.Entity
         public bool CheckPassword(string password)
         {
             var result = false;
-            var storedPassword = Passwords.Count > 0 && UserType == UserType.LocalUser ? Passwords[0] : string.Empty;
+            _latestPassword = null;
 
-            if (storedPassword == string.Empty)
+            if (Password == string.Empty)
             {
                 _latestPassword = password;
             }
             else
             {
-                result = password == storedPassword;
+                result = password == Password;
 
                 if (result)
                 {
