@@ -34,16 +34,13 @@ namespace VELTATIA.TRS.Viewer.UserManagement.Entity
         {
             get
             {
-                var format = string.Empty;
                 if (string.IsNullOrEmpty(this.LastName))
                 {
-                    format = "{0} ({1})";
-                    return string.Format(format, this.FirstName, this.FullName).Trim();
+                    return string.Format("{0} ({1})", this.FirstName, this.FullName).Trim();
                 }
                 else
                 {
-                    format = "{0} {1} ({2})";
-                    return string.Format(format, this.FirstName, this.LastName, this.FullName).Trim();
+                    return string.Format("{0} {1} ({2})", this.FirstName, this.LastName, this.FullName).Trim();
                 }
             }
         }
