@@ -140,7 +140,7 @@ namespace VELTATIA.TRS.Viewer.UserManagement.Entity
         [DataMember]
         public bool IsActivated
         {
-            get { return (_status & (int) UserStatus.Deactivated) > 0 ? false : true; }
+            get { return (_status & (int) UserStatus.Deactivated) == 0; }
             set
             {
                 if (value)
